@@ -216,6 +216,7 @@ namespace SyviNex
             this.Controls.Add(this.txtHeight);
             this.Controls.Add(this.txtWidth);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
             this.Name = "MineSweeper";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "MineSweeper";

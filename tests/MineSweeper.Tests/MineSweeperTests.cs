@@ -90,11 +90,19 @@ namespace SyviNex.Tests
         }
 
         /// <summary>
-        /// The number of mines in the 3 by 3 block round a cell, the cell itself included.
+        /// The cells of the 3 by 3 block round a cell, the cell itself included.
+        /// </summary>
+        private IEnumerable<(int r, int c)> Block(int row, int col)
+        {
+            return Cells().Where(t => Math.Abs(t.r - row) <= 1 && Math.Abs(t.c - col) <= 1);
+        }
+
+        /// <summary>
+        /// The number of mines in the 3 by 3 block round a cell.
         /// </summary>
         private int Around(int row, int col)
         {
-            return Cells().Count(t => Math.Abs(t.r - row) <= 1 && Math.Abs(t.c - col) <= 1 && IsMine(t));
+            return Block(row, col).Count(IsMine);
         }
 
         /// <summary>
@@ -121,7 +129,6 @@ namespace SyviNex.Tests
             return text;
         }
 
-
         /// <summary>
         /// The cells that opening a cell should open: itself and, from each zero among them, its
         /// unflagged neighbours.
@@ -135,7 +142,7 @@ namespace SyviNex.Tests
                 (int r, int c) cell = todo.Pop();
                 if (!open.Add(cell) || Around(cell.r, cell.c) != 0)
                     continue;
-                foreach ((int r, int c) next in Cells().Where(t => Math.Abs(t.r - cell.r) <= 1 && Math.Abs(t.c - cell.c) <= 1))
+                foreach ((int r, int c) next in Block(cell.r, cell.c))
                 {
                     if (State(next.r, next.c) != MineSweeper.STATES.Flagged)
                         todo.Push(next);
@@ -208,12 +215,13 @@ namespace SyviNex.Tests
             Start(10, 10, 30);
             Click(4, 6);
             Assert.Equal(30, Cells().Count(IsMine));
-            Assert.DoesNotContain(Cells(), t => Math.Abs(t.r - 4) <= 1 && Math.Abs(t.c - 6) <= 1 && IsMine(t));
+            Assert.DoesNotContain(Block(4, 6), IsMine);
             Assert.Equal(Flood(4, 6), Revealed());
             Assert.All(Revealed(), t => Assert.False(Of<PictureBox>(t.r, t.c, "pb").Visible));
             foreach ((int r, int c) in Cells())
             {
-                Assert.Equal(Around(r, c) == 0 ? "" : Around(r, c).ToString(), Of<Label>(r, c, "txt").Text);
+                int around = Around(r, c);
+                Assert.Equal(around == 0 ? "" : around.ToString(), Of<Label>(r, c, "txt").Text);
             }
         }
 
@@ -233,10 +241,11 @@ namespace SyviNex.Tests
             Assert.False(Of<PictureBox>(number.r, number.c, "pb").Visible);
             Assert.True(Of<Label>(number.r, number.c, "txt").Visible);
 
-            expected.UnionWith(Flood(empty.r, empty.c));
+            HashSet<(int r, int c)> region = Flood(empty.r, empty.c);
+            expected.UnionWith(region);
             Click(empty.r, empty.c);
             Assert.Equal(expected, Revealed());
-            Assert.True(Flood(empty.r, empty.c).Count > 1);
+            Assert.True(region.Count > 1);
         }
 
         [Fact]

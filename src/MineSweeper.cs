@@ -573,9 +573,13 @@ namespace SyviNex
 
             // These values come straight from the text boxes with no range checks beyond the ones
             // below.
-            gridWidth = Int32.Parse(txtWidth.Text);
-            gridHeight = Int32.Parse(txtHeight.Text);
-            totalMines = Int32.Parse(txtMines.Text);
+            if (!Int32.TryParse(txtWidth.Text, out gridWidth) || !Int32.TryParse(txtHeight.Text, out gridHeight)
+                || !Int32.TryParse(txtMines.Text, out totalMines))
+            {
+                OpenMenu();
+                MessageBox.Show("ERROR, NOT A NUMBER");
+                return;
+            }
 
             // Rejects the grid only when both sides are 3 or less.
             if (gridWidth <= 3 && gridHeight <= 3)

@@ -61,7 +61,7 @@ namespace SyviNex.Tests
         /// <summary>
         /// Types the three menu fields, with a fixed seed for the mine layout, and presses Start.
         /// </summary>
-        private void Start(int rows, int cols, int mines, int seed = 1)
+        private void Start(object rows, object cols, object mines, int seed = 1)
         {
             typeof(MineSweeper).GetField("rand", ANY).SetValue(form, new Random(seed));
             Get("txtWidth").Text = rows.ToString();
@@ -202,11 +202,12 @@ namespace SyviNex.Tests
         [InlineData(3, 3, 0, "ERROR, AREA TO SMALL")]
         [InlineData(3, 4, 2, null)]
         [InlineData(10, 10, 91, "ERROR, MINES GREATER THEN GRID SIZE")]
-        public void MenuRefusesSmallGridsAndTooManyMines(int rows, int cols, int mines, string message)
+        [InlineData(10, "", 20, "ERROR, NOT A NUMBER")]
+        public void MenuRefusesSmallGridsAndTooManyMinesAndNonNumbers(object rows, object cols, int mines, string message)
         {
             Assert.Equal(message, MessageOf(() => Start(rows, cols, mines)));
             Assert.Equal(message != null, MenuShown());
-            Assert.Equal(message == null ? rows * cols : 0, form.Controls.OfType<PictureBox>().Count());
+            Assert.Equal(message == null ? (int)rows * (int)cols : 0, form.Controls.OfType<PictureBox>().Count());
         }
 
         [Fact]
